@@ -1,0 +1,10 @@
+namespace StorageBox
+{
+    public partial class AboutForm : Form
+    {
+        public AboutForm ()
+        {
+            this.InitializeComponent ();
+        }
+    }
+}
