@@ -1,0 +1,32 @@
+using Xunit;
+
+namespace StorageBox.Tests
+{
+    public class LoadTests
+    {
+        private static readonly string [] Boxes = { "widthText", "depthText", "heightText", "frontAngleText", "notchSizeText", "notchOffsetText", "thicknessText", "dpiXText", "dpiYText", "dpiSVGText", "cutMarginText", "objectOffsetText", "drawingFilename" };
+
+        private static MainForm Load (string json, out string file)
+        {
+            file = Ui.TempFile (".txt");
+            File.WriteAllText (file, json.Replace ("FILE", file));
+            MainForm form = Ui.Start ();
+            string projectFile = file;
+            Assert.Equal (new [] { "Open: Text files (*.txt)" }, Ui.Answering (() => form.Menu ("Load").PerformClick (), projectFile));
+            return form;
+        }
+
+        [Fact]
+        public void LoadPutsEverySavedValueBack ()
+        {
+            using MainForm form = Load (
+                "{\"boxWidth\":120,\"boxDepth\":40,\"boxHeight\":70,\"boxFrontAngle\":60,\"notchSize\":8,\"notchOffset\":4,\"materialThickness\":4,"
+                + "\"dpiX\":157,\"dpiY\":161,\"dpiSVG\":96,\"cutMargin\":0.1,\"objectOffset\":3,\"drawingFilename\":\"/tmp/box.png\",\"saveFileType\":0,"
+                + "\"prjFilename\":\"FILE\"}", out string file);
+
+            Assert.Equal (new [] { "120", "40", "70", "60", "8", "4", "4", "157", "161", "96", "0.1", "3", "/tmp/box.png" }, Boxes.Select (box => form.Get<TextBox> (box).Text));
+            Assert.True (form.Get<RadioButton> ("outputTypeSelectPNG").Checked);
+            Assert.Equal ("File: " + file + " [Size: 265 x 329 mm]", form.Status ());
+        }
+    }
+}
