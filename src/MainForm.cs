@@ -842,8 +842,10 @@ namespace StorageBox
 
         /// <summary>
         /// Setting each Text raises its TextChanged handler. In SVG mode the dpiSVGText handler
-        /// re-reads every box through fetchFormContent. A radio button's CheckedChanged is raised
-        /// only when Checked actually changes, and those handlers rewrite the dpi fields.
+        /// re-reads every box through fetchFormContent, so the SVG dpi is set only once every
+        /// other box and the PNG radio button hold the loaded values. A radio button's
+        /// CheckedChanged is raised only when Checked actually changes, and those handlers rewrite
+        /// the dpi fields.
         /// </summary>
         private void pushFormContent ()
         {
@@ -857,17 +859,17 @@ namespace StorageBox
             this.thicknessText.Text = this.prjSettings.materialThickness.ToString ();
             this.dpiXText.Text = this.prjSettings.dpiX.ToString ();
             this.dpiYText.Text = this.prjSettings.dpiY.ToString ();
-            this.dpiSVGText.Text = this.prjSettings.dpiSVG.ToString ();
             this.cutMarginText.Text = this.prjSettings.cutMargin.ToString ();
             this.objectOffsetText.Text = this.prjSettings.objectOffset.ToString ();
             this.drawingFilename.Text = this.prjSettings.drawingFilename;
-            if (this.prjSettings.saveFileType == FILETYPESVG)
-            {
-                outputTypeSelectSVG.Checked = true;
-            }
             if (this.prjSettings.saveFileType == FILETYPEPNG)
             {
                 outputTypeSelectPNG.Checked = true;
+            }
+            this.dpiSVGText.Text = this.prjSettings.dpiSVG.ToString ();
+            if (this.prjSettings.saveFileType == FILETYPESVG)
+            {
+                outputTypeSelectSVG.Checked = true;
             }
         }
 

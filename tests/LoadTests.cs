@@ -28,5 +28,17 @@ namespace StorageBox.Tests
             Assert.True (form.Get<RadioButton> ("outputTypeSelectPNG").Checked);
             Assert.Equal ("File: " + file + " [Size: 265 x 329 mm]", form.Status ());
         }
+
+        [Fact]
+        public void LoadKeepsEveryValueWhenTheSvgDpiDiffers ()
+        {
+            using MainForm form = Load (
+                "{\"boxWidth\":120,\"boxDepth\":40,\"boxHeight\":70,\"boxFrontAngle\":60,\"notchSize\":8,\"notchOffset\":4,\"materialThickness\":4,"
+                + "\"dpiX\":72,\"dpiY\":72,\"dpiSVG\":72,\"cutMargin\":0.5,\"objectOffset\":4,\"drawingFilename\":\"/tmp/box.svg\",\"saveFileType\":1,"
+                + "\"prjFilename\":\"FILE\"}", out _);
+
+            Assert.Equal (new [] { "120", "40", "70", "60", "8", "4", "4", "72", "72", "72", "0.5", "4", "/tmp/box.svg" }, Boxes.Select (box => form.Get<TextBox> (box).Text));
+            Assert.True (form.Get<RadioButton> ("outputTypeSelectSVG").Checked);
+        }
     }
 }
