@@ -845,7 +845,8 @@ namespace StorageBox
         /// re-reads every box through fetchFormContent, so the SVG dpi is set only once every
         /// other box and the PNG radio button hold the loaded values. A radio button's
         /// CheckedChanged is raised only when Checked actually changes, and those handlers rewrite
-        /// the dpi fields.
+        /// the dpi fields: the PNG one with the stored PNG dpi, so that is taken from the project
+        /// before the PNG radio button is set.
         /// </summary>
         private void pushFormContent ()
         {
@@ -864,6 +865,8 @@ namespace StorageBox
             this.drawingFilename.Text = this.prjSettings.drawingFilename;
             if (this.prjSettings.saveFileType == FILETYPEPNG)
             {
+                this.dpiXStored = this.prjSettings.dpiX;
+                this.dpiYStored = this.prjSettings.dpiY;
                 outputTypeSelectPNG.Checked = true;
             }
             this.dpiSVGText.Text = this.prjSettings.dpiSVG.ToString ();

@@ -21,10 +21,10 @@ namespace StorageBox.Tests
         {
             using MainForm form = Load (
                 "{\"boxWidth\":120,\"boxDepth\":40,\"boxHeight\":70,\"boxFrontAngle\":60,\"notchSize\":8,\"notchOffset\":4,\"materialThickness\":4,"
-                + "\"dpiX\":157,\"dpiY\":161,\"dpiSVG\":96,\"cutMargin\":0.1,\"objectOffset\":3,\"drawingFilename\":\"/tmp/box.png\",\"saveFileType\":0,"
+                + "\"dpiX\":300,\"dpiY\":310,\"dpiSVG\":96,\"cutMargin\":0.1,\"objectOffset\":3,\"drawingFilename\":\"/tmp/box.png\",\"saveFileType\":0,"
                 + "\"prjFilename\":\"FILE\"}", out string file);
 
-            Assert.Equal (new [] { "120", "40", "70", "60", "8", "4", "4", "157", "161", "96", "0.1", "3", "/tmp/box.png" }, Boxes.Select (box => form.Get<TextBox> (box).Text));
+            Assert.Equal (new [] { "120", "40", "70", "60", "8", "4", "4", "300", "310", "96", "0.1", "3", "/tmp/box.png" }, Boxes.Select (box => form.Get<TextBox> (box).Text));
             Assert.True (form.Get<RadioButton> ("outputTypeSelectPNG").Checked);
             Assert.Equal ("File: " + file + " [Size: 265 x 329 mm]", form.Status ());
         }
