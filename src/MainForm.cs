@@ -1150,6 +1150,10 @@ namespace StorageBox
         {
             SaveFileDialog saveFileDialogI = new ();
             saveFileDialogI.Filter = "Image files (*.png)|*.png|All Files (*.*)|*.*";
+            if (this.prjSettings.saveFileType == FILETYPESVG)
+            {
+                saveFileDialogI.Filter = "Image files (*.svg)|*.svg|All Files (*.*)|*.*";
+            }
 
             if (saveFileDialogI.ShowDialog () == DialogResult.OK)
             {

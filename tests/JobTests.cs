@@ -86,11 +86,11 @@ namespace StorageBox.Tests
         public void BrowsePutsTheChosenFileInTheBox ()
         {
             using MainForm form = Ui.Start ();
-            string file = Ui.TempFile (".png");
+            string file = Ui.TempFile ("");
 
-            Assert.Single (Ui.Answering (() => form.Get<Button> ("drawingFilenameButton").PerformClick (), file));
+            Assert.Equal (new [] { "Save As: Image files (*.svg)" }, Ui.Answering (() => form.Get<Button> ("drawingFilenameButton").PerformClick (), file));
 
-            Assert.Equal (file, form.Get<TextBox> ("drawingFilename").Text);
+            Assert.Equal (file + ".svg", form.Get<TextBox> ("drawingFilename").Text);
         }
 
         [Fact]
