@@ -884,7 +884,15 @@ namespace StorageBox
         {
             if (this.prjSettings.prjFilename != "" && this.prjSettings.prjFilename != null)
             {
-                this.fetchFormContent ();
+                try
+                {
+                    this.fetchFormContent ();
+                }
+                catch (FormatException ex)
+                {
+                    MessageBox.Show (ex.Message);
+                    return;
+                }
 
                 // Convert the steering values to JSON
                 string jsonContent = System.Text.Json.JsonSerializer.Serialize (this.prjSettings, (JsonSerializerOptions) null);
@@ -901,7 +909,15 @@ namespace StorageBox
                 };
                 if (saveFileDialogI.ShowDialog () == DialogResult.OK)
                 {
-                    this.fetchFormContent ();
+                    try
+                    {
+                        this.fetchFormContent ();
+                    }
+                    catch (FormatException ex)
+                    {
+                        MessageBox.Show (ex.Message);
+                        return;
+                    }
                     // The file name is stored before serializing, so it is written into the
                     // project file itself.
                     this.prjSettings.prjFilename = saveFileDialogI.FileName;
@@ -926,7 +942,15 @@ namespace StorageBox
             {
                 // Runs only after the dialog returns OK, so cancelling leaves the settings
                 // untouched.
-                this.fetchFormContent ();
+                try
+                {
+                    this.fetchFormContent ();
+                }
+                catch (FormatException ex)
+                {
+                    MessageBox.Show (ex.Message);
+                    return;
+                }
                 this.prjSettings.prjFilename = saveFileDialogI.FileName;
 
                 // Convert the steering values to JSON
@@ -1280,7 +1304,15 @@ namespace StorageBox
             int[] yPos = new int[40];
             int cxPage, cyPage;
 
-            this.fetchFormContent ();
+            try
+            {
+                this.fetchFormContent ();
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show (ex.Message);
+                return;
+            }
             if (this.checkInputValues () == FAIL)
             {
                 return;

@@ -120,6 +120,10 @@ namespace StorageBox.Tests
         {
             using MainForm form = Ui.Start (("widthText", "120"), ("cutMarginText", "0.5"), ("drawingFilename", "/tmp/box.svg"));
             string file = Ui.TempFile (".txt");
+            form.Get<TextBox> ("depthText").Text = "";
+            Assert.Equal (new [] { "Save As: Text files (*.txt)", "Input string was not in a correct format." }, Ui.Answering (() => form.Menu ("Save").PerformClick (), file));
+            Assert.False (File.Exists (file));
+            form.Get<TextBox> ("depthText").Text = "50";
 
             Assert.Equal (new [] { "Save As: Text files (*.txt)", "Successfully saved at " + file }, Ui.Answering (() => form.Menu ("Save").PerformClick (), file));
             Assert.Equal (
@@ -130,6 +134,10 @@ namespace StorageBox.Tests
 
             form.Get<TextBox> ("widthText").Text = "130";
             Assert.Equal (new [] { "Successfully saved at " + file }, Ui.Answering (() => form.Menu ("Save").PerformClick ()));
+            Assert.StartsWith ("{\"boxWidth\":130,", File.ReadAllText (file));
+
+            form.Get<TextBox> ("widthText").Text = "";
+            Assert.Equal (new [] { "Input string was not in a correct format." }, Ui.Answering (() => form.Menu ("Save").PerformClick ()));
             Assert.StartsWith ("{\"boxWidth\":130,", File.ReadAllText (file));
         }
 
@@ -144,6 +152,11 @@ namespace StorageBox.Tests
 
             Assert.EndsWith ("\"prjFilename\":\"" + second + "\"}", File.ReadAllText (second));
             Assert.StartsWith ("File: " + second, form.Status ());
+
+            string third = Ui.TempFile (".txt");
+            form.Get<TextBox> ("widthText").Text = "";
+            Assert.Equal (new [] { "Save As: Text files (*.txt)", "Input string was not in a correct format." }, Ui.Answering (() => form.Menu ("Save As").PerformClick (), third));
+            Assert.False (File.Exists (third));
         }
 
         [Fact]

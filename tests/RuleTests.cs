@@ -26,6 +26,7 @@ namespace StorageBox.Tests
         [InlineData ("Front angle should not be 0 or 180 degrees.", "frontAngleText", "180")]
         [InlineData ("Width is too small related to material thickness.\nHeight is too small related to material thickness.\nFront angle should not be 0 or 180 degrees.",
             "widthText", "5", "heightText", "5", "frontAngleText", "180")]
+        [InlineData ("Input string was not in a correct format.", "widthText", "")]
         [InlineData (null, "widthText", "9", "depthText", "9", "heightText", "9", "cutMarginText", "4.75")]
         public void CheckInputValuesListsEveryBrokenRuleInOneMessage (string message, params string [] boxesAndValues)
         {
