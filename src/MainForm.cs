@@ -1126,7 +1126,18 @@ namespace StorageBox
             this.progressBar.Value = 0;
             if (outputTypeSelectSVG.Checked)
             {
-                this.fetchFormContent ();
+                try
+                {
+                    this.fetchFormContent ();
+                }
+                catch (FormatException)
+                {
+                    // A box that holds no number stops the reading there; the SVG dpi is taken if it is one.
+                    if (int.TryParse (this.dpiSVGText.Text, out int dpiSVG))
+                    {
+                        this.prjSettings.dpiSVG = dpiSVG;
+                    }
+                }
                 this.prjSettings.dpiX = this.prjSettings.dpiSVG;
                 this.prjSettings.dpiY = this.prjSettings.dpiSVG;
                 this.dpiXText.Text = prjSettings.dpiX.ToString ();
@@ -1200,7 +1211,18 @@ namespace StorageBox
 
                 // Copies the renamed box text into prjSettings.drawingFilename before the dpi
                 // values are overwritten.
-                this.fetchFormContent ();
+                try
+                {
+                    this.fetchFormContent ();
+                }
+                catch (FormatException)
+                {
+                    // A box that holds no number stops the reading there; the SVG dpi is taken if it is one.
+                    if (int.TryParse (this.dpiSVGText.Text, out int dpiSVG))
+                    {
+                        this.prjSettings.dpiSVG = dpiSVG;
+                    }
+                }
                 this.prjSettings.dpiX = this.prjSettings.dpiSVG;
                 this.prjSettings.dpiY = this.prjSettings.dpiSVG;
                 this.dpiXText.Text = prjSettings.dpiX.ToString ();

@@ -105,6 +105,13 @@ namespace StorageBox.Tests
             form.Get<TextBox> ("dpiSVGText").Text = "72";
             form.Get<RadioButton> ("outputTypeSelectSVG").PerformClick ();
             Assert.Equal (("/tmp/box.svg", "72", "72", false), (form.Get<TextBox> ("drawingFilename").Text, dpiX.Text, dpiY.Text, dpiX.Enabled || dpiY.Enabled));
+
+            // A box that holds no number yet neither stops the switch nor the dpi from following.
+            form.Get<RadioButton> ("outputTypeSelectPNG").PerformClick ();
+            form.Get<TextBox> ("dpiSVGText").Text = "150";
+            form.Get<TextBox> ("widthText").Text = "";
+            form.Get<RadioButton> ("outputTypeSelectSVG").PerformClick ();
+            Assert.Equal (("/tmp/box.svg", "150", "150", false), (form.Get<TextBox> ("drawingFilename").Text, dpiX.Text, dpiY.Text, dpiX.Enabled || dpiY.Enabled));
         }
 
         [Fact]
@@ -113,6 +120,12 @@ namespace StorageBox.Tests
             using MainForm form = Ui.Start (("dpiSVGText", "72"));
 
             Assert.Equal (("72", "72"), (form.Get<TextBox> ("dpiXText").Text, form.Get<TextBox> ("dpiYText").Text));
+
+            // While being retyped the box is empty, and another box may hold no number.
+            form.Get<TextBox> ("dpiSVGText").Text = "";
+            form.Get<TextBox> ("widthText").Text = "";
+            form.Get<TextBox> ("dpiSVGText").Text = "120";
+            Assert.Equal (("120", "120"), (form.Get<TextBox> ("dpiXText").Text, form.Get<TextBox> ("dpiYText").Text));
         }
 
         [Fact]
