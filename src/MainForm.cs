@@ -971,7 +971,15 @@ namespace StorageBox
             if (openFileDialog.ShowDialog () == DialogResult.OK)
             {
                 string jsonContent = File.ReadAllText (openFileDialog.FileName);
-                this.prjSettings = JsonSerializer.Deserialize<AppSettings> (jsonContent, (JsonSerializerOptions) null);
+                try
+                {
+                    this.prjSettings = JsonSerializer.Deserialize<AppSettings> (jsonContent, (JsonSerializerOptions) null);
+                }
+                catch (JsonException ex)
+                {
+                    MessageBox.Show (ex.Message);
+                    return;
+                }
                 this.pushFormContent ();
                 // Shows the prjFilename read from the JSON, not the path chosen in the dialog.
                 toolStripStatusProjectFIlename.Text = "File: " + prjSettings.prjFilename;

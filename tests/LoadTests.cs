@@ -40,5 +40,18 @@ namespace StorageBox.Tests
             Assert.Equal (new [] { "120", "40", "70", "60", "8", "4", "4", "72", "72", "72", "0.5", "4", "/tmp/box.svg" }, Boxes.Select (box => form.Get<TextBox> (box).Text));
             Assert.True (form.Get<RadioButton> ("outputTypeSelectSVG").Checked);
         }
+
+        [Fact]
+        public void LoadOfATextFileThatIsNoProjectKeepsTheWindow ()
+        {
+            using MainForm form = Ui.Start (("widthText", "120"));
+            string file = Ui.TempFile (".txt");
+            File.WriteAllText (file, "shopping list");
+
+            List<string> shown = Ui.Answering (() => form.Menu ("Load").PerformClick (), file);
+
+            Assert.Equal (new [] { "Open: Text files (*.txt)", "'s' is an invalid start of a value. Path: $ | LineNumber: 0 | BytePositionInLine: 0." }, shown);
+            Assert.Equal ("120", form.Get<TextBox> ("widthText").Text);
+        }
     }
 }
