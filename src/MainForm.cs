@@ -897,7 +897,15 @@ namespace StorageBox
                 // Convert the steering values to JSON
                 string jsonContent = System.Text.Json.JsonSerializer.Serialize (this.prjSettings, (JsonSerializerOptions) null);
 
-                System.IO.File.WriteAllText (this.prjSettings.prjFilename, jsonContent);
+                try
+                {
+                    System.IO.File.WriteAllText (this.prjSettings.prjFilename, jsonContent);
+                }
+                catch (IOException ex)
+                {
+                    MessageBox.Show (ex.Message);
+                    return;
+                }
                 toolStripStatusProjectFIlename.Text = "File: " + this.prjSettings.prjFilename;
                 MessageBox.Show ("Successfully saved at " + this.prjSettings.prjFilename);
             }
@@ -925,7 +933,15 @@ namespace StorageBox
                     // Convert the steering values to JSON
                     string jsonContent = System.Text.Json.JsonSerializer.Serialize (this.prjSettings, (JsonSerializerOptions) null);
 
-                    System.IO.File.WriteAllText (this.prjSettings.prjFilename, jsonContent);
+                    try
+                    {
+                        System.IO.File.WriteAllText (this.prjSettings.prjFilename, jsonContent);
+                    }
+                    catch (IOException ex)
+                    {
+                        MessageBox.Show (ex.Message);
+                        return;
+                    }
                     toolStripStatusProjectFIlename.Text = "File: " + this.prjSettings.prjFilename;
                     MessageBox.Show ("Successfully saved at " + this.prjSettings.prjFilename);
                 }
@@ -956,7 +972,15 @@ namespace StorageBox
                 // Convert the steering values to JSON
                 string jsonContent = System.Text.Json.JsonSerializer.Serialize (this.prjSettings, (JsonSerializerOptions) null);
 
-                System.IO.File.WriteAllText (this.prjSettings.prjFilename, jsonContent);
+                try
+                {
+                    System.IO.File.WriteAllText (this.prjSettings.prjFilename, jsonContent);
+                }
+                catch (IOException ex)
+                {
+                    MessageBox.Show (ex.Message);
+                    return;
+                }
                 toolStripStatusProjectFIlename.Text = "File: " + this.prjSettings.prjFilename;
                 MessageBox.Show ("Successfully saved at " + this.prjSettings.prjFilename);
             }
@@ -1408,7 +1432,14 @@ namespace StorageBox
             yPos[6] = yPos[5] + (int) (prjSettings.boxHeight + 2.0 * prjSettings.materialThickness + prjSettings.objectOffset + 0.5);
             BoxPlate (path , prjSettings , BOXRIGHT , xPos[6] , yPos[6]);
 
-            saveDrawing (doc , prjSettings);
+            try
+            {
+                saveDrawing (doc , prjSettings);
+            }
+            catch (IOException ex)
+            {
+                MessageBox.Show (ex.Message);
+            }
         }
 
     }

@@ -37,6 +37,9 @@ namespace StorageBox.Tests
             Assert.Equal (new [] { "106x105.757", "106x50", "106x66", "106x86.095", "113x66", "113x66" }, plates.Select (plate => Math.Round (plate.Width, 3) + "x" + Math.Round (plate.Height, 3)));
             Assert.EndsWith ("[Size: 218 x 333 mm]", form.Status ());
             Assert.Equal (100, form.Get<ProgressBar> ("progressBar").Value);
+
+            string missing = Path.Combine (Ui.TempFile (""), "box.svg");
+            Assert.Equal (new [] { "Could not find a part of the path \"" + missing + "\"." }, form.Generate (missing));
         }
 
         [Fact]
@@ -164,6 +167,10 @@ namespace StorageBox.Tests
             Assert.Equal (new [] { "Save As: Text files (*.txt)", "Successfully saved at " + second }, Ui.Answering (() => form.Menu ("Save As").PerformClick (), second));
 
             Assert.EndsWith ("\"prjFilename\":\"" + second + "\"}", File.ReadAllText (second));
+            Assert.StartsWith ("File: " + second, form.Status ());
+
+            string gone = Path.Combine (Ui.TempFile (""), "box.txt");
+            Assert.Equal (new [] { "Save As: Text files (*.txt)", "Could not find a part of the path \"" + gone + "\"." }, Ui.Answering (() => form.Menu ("Save As").PerformClick (), gone));
             Assert.StartsWith ("File: " + second, form.Status ());
 
             string third = Ui.TempFile (".txt");

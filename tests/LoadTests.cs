@@ -42,6 +42,15 @@ namespace StorageBox.Tests
         }
 
         [Fact]
+        public void SaveToTheLoadedProjectsFolderThatIsGoneShowsWhy ()
+        {
+            string missing = Path.Combine (Ui.TempFile (""), "box.txt");
+            using MainForm form = Load ("{\"boxWidth\":120,\"prjFilename\":\"" + missing + "\"}", out _);
+
+            Assert.Equal (new [] { "Could not find a part of the path \"" + missing + "\"." }, Ui.Answering (() => form.Menu ("Save").PerformClick ()));
+        }
+
+        [Fact]
         public void LoadOfATextFileThatIsNoProjectKeepsTheWindow ()
         {
             using MainForm form = Ui.Start (("widthText", "120"));

@@ -21,7 +21,8 @@ namespace VectSharp.Raster
                     }
                 }
             }
-            bitmap.Save (fileName, ImageFormat.Png);
+            using System.IO.FileStream stream = new (fileName, System.IO.FileMode.Create);
+            bitmap.Save (stream, ImageFormat.Png);
         }
     }
 }
