@@ -67,7 +67,7 @@ namespace StorageBox
             this.cutMarginText = new System.Windows.Forms.TextBox ();
             this.label7 = new System.Windows.Forms.Label ();
             this.progressBar = new System.Windows.Forms.ProgressBar ();
-            this.lidHeightLabel = new System.Windows.Forms.Label ();
+            this.frontAngleLabel = new System.Windows.Forms.Label ();
             this.frontAngleText = new System.Windows.Forms.TextBox ();
             this.label9 = new System.Windows.Forms.Label ();
             this.toolTip1 = new System.Windows.Forms.ToolTip (this.components);
@@ -430,15 +430,15 @@ namespace StorageBox
             this.progressBar.Size = new System.Drawing.Size (658, 23);
             this.progressBar.TabIndex = 32;
             // 
-            // lidHeightLabel
+            // frontAngleLabel
             // 
-            this.lidHeightLabel.AutoSize = true;
-            this.lidHeightLabel.Location = new System.Drawing.Point (13, 212);
-            this.lidHeightLabel.Name = "lidHeightLabel";
-            this.lidHeightLabel.Size = new System.Drawing.Size (61, 16);
-            this.lidHeightLabel.TabIndex = 36;
-            this.lidHeightLabel.Text = "Front angle";
-            this.toolTip1.SetToolTip (this.lidHeightLabel , "Value should be larger than twice the material thickness.");
+            this.frontAngleLabel.AutoSize = true;
+            this.frontAngleLabel.Location = new System.Drawing.Point (13, 212);
+            this.frontAngleLabel.Name = "frontAngleLabel";
+            this.frontAngleLabel.Size = new System.Drawing.Size (61, 16);
+            this.frontAngleLabel.TabIndex = 36;
+            this.frontAngleLabel.Text = "Front angle";
+            this.toolTip1.SetToolTip (this.frontAngleLabel , "Value should be larger than twice the material thickness.");
             // 
             // frontAngleText
             // 
@@ -609,7 +609,7 @@ namespace StorageBox
             this.Controls.Add (this.label8);
             this.Controls.Add (this.label9);
             this.Controls.Add (this.frontAngleText);
-            this.Controls.Add (this.lidHeightLabel);
+            this.Controls.Add (this.frontAngleLabel);
             this.Controls.Add (this.progressBar);
             this.Controls.Add (this.label7);
             this.Controls.Add (this.cutMarginText);
@@ -694,7 +694,7 @@ namespace StorageBox
         private TextBox cutMarginText;
         private Label label7;
         private ProgressBar progressBar;
-        private Label lidHeightLabel;
+        private Label frontAngleLabel;
         private TextBox frontAngleText;
         private Label label9;
         private ToolTip toolTip1;
