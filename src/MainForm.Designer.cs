@@ -63,7 +63,7 @@ namespace StorageBox
             this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem ();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem ();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem ();
-            this.cutMarginLable = new System.Windows.Forms.Label ();
+            this.cutMarginLabel = new System.Windows.Forms.Label ();
             this.cutMarginText = new System.Windows.Forms.TextBox ();
             this.label7 = new System.Windows.Forms.Label ();
             this.progressBar = new System.Windows.Forms.ProgressBar ();
@@ -75,7 +75,7 @@ namespace StorageBox
             this.drawingFilename = new System.Windows.Forms.TextBox ();
             this.drawingFilenameButton = new System.Windows.Forms.Button ();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip ();
-            this.toolStripStatusProjectFIlename = new System.Windows.Forms.ToolStripStatusLabel ();
+            this.toolStripStatusProjectFilename = new System.Windows.Forms.ToolStripStatusLabel ();
             this.toolStripStatusSize = new System.Windows.Forms.ToolStripStatusLabel ();
             this.objectOffsetLabel = new System.Windows.Forms.Label ();
             this.objectOffsetText = new System.Windows.Forms.TextBox ();
@@ -395,14 +395,14 @@ namespace StorageBox
             this.helpToolStripMenuItem.Text = "Help";
             this.helpToolStripMenuItem.Click += new System.EventHandler (this.helpToolStripMenuItem_Click);
             // 
-            // cutMarginLable
+            // cutMarginLabel
             // 
-            this.cutMarginLable.AutoSize = true;
-            this.cutMarginLable.Location = new System.Drawing.Point (586, 153);
-            this.cutMarginLable.Name = "cutMarginLable";
-            this.cutMarginLable.Size = new System.Drawing.Size (58, 16);
-            this.cutMarginLable.TabIndex = 29;
-            this.cutMarginLable.Text = "Cut margin";
+            this.cutMarginLabel.AutoSize = true;
+            this.cutMarginLabel.Location = new System.Drawing.Point (586, 153);
+            this.cutMarginLabel.Name = "cutMarginLabel";
+            this.cutMarginLabel.Size = new System.Drawing.Size (58, 16);
+            this.cutMarginLabel.TabIndex = 29;
+            this.cutMarginLabel.Text = "Cut margin";
             // 
             // cutMarginText
             // 
@@ -490,7 +490,7 @@ namespace StorageBox
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange (new System.Windows.Forms.ToolStripItem [] {
-            this.toolStripStatusProjectFIlename,
+            this.toolStripStatusProjectFilename,
             this.toolStripStatusSize});
             this.statusStrip1.Location = new System.Drawing.Point (0, 490);
             this.statusStrip1.Name = "statusStrip1";
@@ -498,11 +498,11 @@ namespace StorageBox
             this.statusStrip1.TabIndex = 42;
             this.statusStrip1.Text = "statusStrip1";
             // 
-            // toolStripStatusProjectFIlename
+            // toolStripStatusProjectFilename
             // 
-            this.toolStripStatusProjectFIlename.Name = "toolStripStatusProjectFIlename";
-            this.toolStripStatusProjectFIlename.Size = new System.Drawing.Size (103, 17);
-            this.toolStripStatusProjectFIlename.Text = "[Project Filename]";
+            this.toolStripStatusProjectFilename.Name = "toolStripStatusProjectFilename";
+            this.toolStripStatusProjectFilename.Size = new System.Drawing.Size (103, 17);
+            this.toolStripStatusProjectFilename.Text = "[Project Filename]";
             // 
             // toolStripStatusSize
             // 
@@ -613,7 +613,7 @@ namespace StorageBox
             this.Controls.Add (this.progressBar);
             this.Controls.Add (this.label7);
             this.Controls.Add (this.cutMarginText);
-            this.Controls.Add (this.cutMarginLable);
+            this.Controls.Add (this.cutMarginLabel);
             this.Controls.Add (this.label6);
             this.Controls.Add (this.label5);
             this.Controls.Add (this.label4);
@@ -690,7 +690,7 @@ namespace StorageBox
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem saveToolStripMenuItem;
         private ToolStripMenuItem loadToolStripMenuItem;
-        private Label cutMarginLable;
+        private Label cutMarginLabel;
         private TextBox cutMarginText;
         private Label label7;
         private ProgressBar progressBar;
@@ -702,7 +702,7 @@ namespace StorageBox
         private TextBox drawingFilename;
         private Button drawingFilenameButton;
         private StatusStrip statusStrip1;
-        private ToolStripStatusLabel toolStripStatusProjectFIlename;
+        private ToolStripStatusLabel toolStripStatusProjectFilename;
         private Label objectOffsetLabel;
         private TextBox objectOffsetText;
         private Label label10;

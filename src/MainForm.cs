@@ -906,7 +906,7 @@ namespace StorageBox
                     MessageBox.Show (ex.Message);
                     return;
                 }
-                toolStripStatusProjectFIlename.Text = "File: " + this.prjSettings.prjFilename;
+                toolStripStatusProjectFilename.Text = "File: " + this.prjSettings.prjFilename;
                 MessageBox.Show ("Successfully saved at " + this.prjSettings.prjFilename);
             }
             else
@@ -942,7 +942,7 @@ namespace StorageBox
                         MessageBox.Show (ex.Message);
                         return;
                     }
-                    toolStripStatusProjectFIlename.Text = "File: " + this.prjSettings.prjFilename;
+                    toolStripStatusProjectFilename.Text = "File: " + this.prjSettings.prjFilename;
                     MessageBox.Show ("Successfully saved at " + this.prjSettings.prjFilename);
                 }
             }
@@ -981,7 +981,7 @@ namespace StorageBox
                     MessageBox.Show (ex.Message);
                     return;
                 }
-                toolStripStatusProjectFIlename.Text = "File: " + this.prjSettings.prjFilename;
+                toolStripStatusProjectFilename.Text = "File: " + this.prjSettings.prjFilename;
                 MessageBox.Show ("Successfully saved at " + this.prjSettings.prjFilename);
             }
         }
@@ -1006,7 +1006,7 @@ namespace StorageBox
                 }
                 this.pushFormContent ();
                 // Shows the prjFilename read from the JSON, not the path chosen in the dialog.
-                toolStripStatusProjectFIlename.Text = "File: " + prjSettings.prjFilename;
+                toolStripStatusProjectFilename.Text = "File: " + prjSettings.prjFilename;
                 this.calculatePageSize ();
             }
         }
