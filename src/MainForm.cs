@@ -895,7 +895,7 @@ namespace StorageBox
                 }
 
                 // Convert the steering values to JSON
-                string jsonContent = System.Text.Json.JsonSerializer.Serialize (this.prjSettings, (JsonSerializerOptions) null);
+                string jsonContent = JsonSerializer.Serialize (this.prjSettings);
 
                 try
                 {
@@ -931,7 +931,7 @@ namespace StorageBox
                     this.prjSettings.prjFilename = saveFileDialogI.FileName;
 
                     // Convert the steering values to JSON
-                    string jsonContent = System.Text.Json.JsonSerializer.Serialize (this.prjSettings, (JsonSerializerOptions) null);
+                    string jsonContent = JsonSerializer.Serialize (this.prjSettings);
 
                     try
                     {
@@ -970,7 +970,7 @@ namespace StorageBox
                 this.prjSettings.prjFilename = saveFileDialogI.FileName;
 
                 // Convert the steering values to JSON
-                string jsonContent = System.Text.Json.JsonSerializer.Serialize (this.prjSettings, (JsonSerializerOptions) null);
+                string jsonContent = JsonSerializer.Serialize (this.prjSettings);
 
                 try
                 {
@@ -997,7 +997,7 @@ namespace StorageBox
                 string jsonContent = File.ReadAllText (openFileDialog.FileName);
                 try
                 {
-                    this.prjSettings = JsonSerializer.Deserialize<AppSettings> (jsonContent, (JsonSerializerOptions) null);
+                    this.prjSettings = JsonSerializer.Deserialize<AppSettings> (jsonContent);
                 }
                 catch (JsonException ex)
                 {
