@@ -127,7 +127,7 @@ namespace StorageBox
             double len = 0.0;
             double lenDown = 0.0;
             double notchSpacing, lenCut;
-            double angle = 0.0, al, dx, dy;
+            double angle = 0.0, dx, dy;
 
             direction = 0;
 
@@ -682,14 +682,14 @@ namespace StorageBox
                     // A step of length L along the slant is drawn as (L cos a, L sin a). Example
                     // at 45 degrees with thickness 3: the first step is 3 / sin 45 = 4.243 mm,
                     // giving dx = dy = 3.
-                    al = angle * Math.Cos (prjSettings.boxFrontAngle * A2R); dx = al;
-                    al = angle * Math.Sin (prjSettings.boxFrontAngle * A2R); dy = al;
+                    dx = angle * Math.Cos (prjSettings.boxFrontAngle * A2R);
+                    dy = angle * Math.Sin (prjSettings.boxFrontAngle * A2R);
                     this.DrawTo (path, dx, dy);
 
                     // move to first notch
                     angle = 2.0 * prjSettings.materialThickness + notchSpacing + prjSettings.notchOffset + prjSettings.cutMargin;
-                    al = angle * Math.Cos (prjSettings.boxFrontAngle * A2R); dx = al;
-                    al = angle * Math.Sin (prjSettings.boxFrontAngle * A2R); dy = al;
+                    dx = angle * Math.Cos (prjSettings.boxFrontAngle * A2R);
+                    dy = angle * Math.Sin (prjSettings.boxFrontAngle * A2R);
                     this.DrawTo (path, dx, dy);
 
                     for (int i = 0; i < nNotches; i++)
@@ -698,8 +698,8 @@ namespace StorageBox
                         angle = direction * prjSettings.materialThickness;
                         // (cos(90 - a), -sin(90 - a)) equals (sin a, -cos a), which is at right
                         // angles to the slant, so notch depth is measured square to the front.
-                        al = angle * Math.Cos ((90.0 - prjSettings.boxFrontAngle) * A2R); dx = al;
-                        al = -angle * Math.Sin ((90.0 - prjSettings.boxFrontAngle) * A2R); dy = al;
+                        dx = angle * Math.Cos ((90.0 - prjSettings.boxFrontAngle) * A2R);
+                        dy = -angle * Math.Sin ((90.0 - prjSettings.boxFrontAngle) * A2R);
                         this.DrawTo (path, dx, dy);
 
                         if (direction == 1)
@@ -708,16 +708,16 @@ namespace StorageBox
                             // reverse of the straight edges. With the row starting at -1, the two
                             // +cutMargin ends still cancel the row's net -2 cutMargin.
                             angle = prjSettings.notchSize + (2.0 * prjSettings.cutMargin);
-                            al = angle * Math.Cos (prjSettings.boxFrontAngle * A2R); dx = al;
-                            al = angle * Math.Sin (prjSettings.boxFrontAngle * A2R); dy = al;
+                            dx = angle * Math.Cos (prjSettings.boxFrontAngle * A2R);
+                            dy = angle * Math.Sin (prjSettings.boxFrontAngle * A2R);
                             this.DrawTo (path, dx, dy);
                         }
 
                         if (direction == -1)
                         {
                             angle = prjSettings.notchSize - (2.0 * prjSettings.cutMargin);
-                            al = angle * Math.Cos (prjSettings.boxFrontAngle * A2R); dx = al;
-                            al = angle * Math.Sin (prjSettings.boxFrontAngle * A2R); dy = al;
+                            dx = angle * Math.Cos (prjSettings.boxFrontAngle * A2R);
+                            dy = angle * Math.Sin (prjSettings.boxFrontAngle * A2R);
                             this.DrawTo (path, dx, dy);
                         }
 
@@ -730,15 +730,15 @@ namespace StorageBox
                     {
                         // move towards/from the front
                         angle = direction * prjSettings.materialThickness;
-                        al = angle * Math.Cos ((90.0 - prjSettings.boxFrontAngle) * A2R); dx = al;
-                        al = -angle * Math.Sin ((90.0 - prjSettings.boxFrontAngle) * A2R); dy = al;
+                        dx = angle * Math.Cos ((90.0 - prjSettings.boxFrontAngle) * A2R);
+                        dy = -angle * Math.Sin ((90.0 - prjSettings.boxFrontAngle) * A2R);
                         this.DrawTo (path, dx, dy);
                     }
 
                     // move out to the edge
                     angle = 2.0 * prjSettings.materialThickness + notchSpacing + prjSettings.notchOffset + prjSettings.cutMargin;
-                    al = angle * Math.Cos (prjSettings.boxFrontAngle * A2R); dx = al;
-                    al = angle * Math.Sin (prjSettings.boxFrontAngle * A2R); dy = al;
+                    dx = angle * Math.Cos (prjSettings.boxFrontAngle * A2R);
+                    dy = angle * Math.Sin (prjSettings.boxFrontAngle * A2R);
                     this.DrawTo (path, dx, dy);
 
 
@@ -746,8 +746,8 @@ namespace StorageBox
                     angle = prjSettings.materialThickness / Math.Tan (prjSettings.boxFrontAngle * A2R);
                     // Final slant step of thickness / tan(angle). At 45 degrees with thickness 3
                     // this is 3 mm along the slant, or (2.12, 2.12).
-                    al = angle * Math.Cos (prjSettings.boxFrontAngle * A2R); dx = al;
-                    al = angle * Math.Sin (prjSettings.boxFrontAngle * A2R); dy = al;
+                    dx = angle * Math.Cos (prjSettings.boxFrontAngle * A2R);
+                    dy = angle * Math.Sin (prjSettings.boxFrontAngle * A2R);
                     this.DrawTo (path, dx, dy);
 
                     return;
